@@ -1,0 +1,9 @@
+namespace Ixvivik.AccessDatabaseUpdater.DatabaseProviders
+{
+    public enum DatabaseProviderType
+    {
+        MSAccessODBC = 0,
+        MSAccessOleDB = 1,
+        MSAccessDAO = 2
+    }
+}
