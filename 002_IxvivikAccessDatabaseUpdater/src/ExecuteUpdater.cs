@@ -93,7 +93,7 @@ namespace Ixvivik.AccessDatabaseUpdater
                 {
                     foreach (Match m in matches)
                     {                     
-                        string needle = "{" + m.Groups[0].Value + "}";
+                        string needle = m.Groups[0].Value;
                         string parameterID = m.Groups[0].Value.Trim('{', '}').ToLower();
 
                         _sqlUpdateScript.SqlUpdateStatements[i].SQL = _sqlUpdateScript.SqlUpdateStatements[i].SQL.Replace(needle, "'" + ParameterValues[parameterID].Replace("'", "''") + "'");
