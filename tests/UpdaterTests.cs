@@ -37,7 +37,8 @@ public static class UpdaterTests
         return Run("sh", string.Join(" ", new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "accessdbupdater") }.Concat(arguments).Select(a => "\"" + a + "\"")));
     }
 
-    // A folder holding db.mdb with three customers, and script.xml with the given statements.
+    // A folder holding db.mdb with three customers, and script.xml with the given statements, in
+    // which {dir} stands for that folder.
     static string Setup(int dbType, params string[] statements)
     {
         string dir = Path.Combine(Path.GetTempPath(), "updater-test-" + Guid.NewGuid().ToString("N"));
@@ -45,7 +46,7 @@ public static class UpdaterTests
         Sqlite(Path.Combine(dir, "db.mdb"), "CREATE TABLE Customers (Id INTEGER PRIMARY KEY, Name TEXT, City TEXT);"
             + " INSERT INTO Customers VALUES (1, 'Ann', 'Leeds'), (2, 'Bob', 'Leeds'), (3, 'O''Brien', 'York');");
         File.WriteAllText(Path.Combine(dir, "script.xml"), "<SqlUpdateScript><Name>Test</Name><DBType>" + dbType
-            + "</DBType><SqlUpdateStatements>" + string.Concat(statements) + "</SqlUpdateStatements></SqlUpdateScript>");
+            + "</DBType><SqlUpdateStatements>" + string.Concat(statements).Replace("{dir}", dir) + "</SqlUpdateStatements></SqlUpdateScript>");
         return dir;
     }
 
@@ -60,8 +61,7 @@ public static class UpdaterTests
         string dir = Setup(0, Statement("Add", "INSERT INTO Customers VALUES (4, 'Di', 'Hull')"),
             Statement("Move", "UPDATE Customers SET City = 'Bath' WHERE City = 'Leeds'"),
             Statement("Drop", "DELETE FROM Customers WHERE Id = 3"),
-            Statement("Export", "SELECT Name, City FROM Customers ORDER BY Id", "{0}/out/customers.csv"));
-        File.WriteAllText(Path.Combine(dir, "script.xml"), File.ReadAllText(Path.Combine(dir, "script.xml")).Replace("{0}", dir));
+            Statement("Export", "SELECT Name, City FROM Customers ORDER BY Id", "{dir}/out/customers.csv"));
         string output = Updater(Path.Combine(dir, "db.mdb"), Path.Combine(dir, "script.xml"));
         foreach (string line in new[] { "Loaded Update Script: Test", "Database Type: MSAccessODBC", "Executing Statement: Export",
                 "Rows Effected: 1\n", "Rows Effected: 2\n", "Script Executed Successfully." })
