@@ -29,6 +29,7 @@ SQLRETURN SQL_API SQLDriverConnect(SQLHDBC hdbc, SQLHWND hwnd, SQLCHAR *in, SQLS
             memcpy(w, "Database=", 9);
             w += 9;
             r += 4;
+            at_key = 0;
         } else {
             at_key = *r == ';';
             *w++ = *r++;
