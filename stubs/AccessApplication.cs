@@ -10,6 +10,7 @@ namespace Microsoft.Office.Interop.Access
         void OpenCurrentDatabase(string filepath, bool Exclusive, string bstrPassword);
         object CurrentDb();
         void CloseCurrentDatabase();
+        void Quit();
     }
 
     public class ApplicationClass : Application
@@ -29,6 +30,10 @@ namespace Microsoft.Office.Interop.Access
         public void CloseCurrentDatabase()
         {
             _filepath = null;
+        }
+
+        public void Quit()
+        {
         }
     }
 }

@@ -58,10 +58,10 @@ public static class UpdaterTests
 
     public static void OdbcScriptUpdatesTheDatabaseAndWritesCsv()
     {
-        string dir = Setup(0, Statement("Add", "INSERT INTO Customers VALUES (4, 'Di', 'Hull')"),
+        string dir = Setup(0, Statement("Add", "INSERT INTO Customers SELECT 4, 'Di', 'Hull'"),
             Statement("Move", "UPDATE Customers SET City = 'Bath' WHERE City = 'Leeds'"),
             Statement("Drop", "DELETE FROM Customers WHERE Id = 3"),
-            Statement("Export", "SELECT Name, City FROM Customers ORDER BY Id", "{dir}/out/customers.csv"));
+            Statement("Export", " select Name, City from Customers order by Id", "{dir}/out/customers.csv"));
         string output = Updater(Path.Combine(dir, "db.mdb"), Path.Combine(dir, "script.xml"));
         foreach (string line in new[] { "Loaded Update Script: Test", "Database Type: MSAccessODBC", "Executing Statement: Export",
                 "Rows Effected: 1\n", "Rows Effected: 2\n", "Script Executed Successfully." })

@@ -44,7 +44,7 @@ namespace Ixvivik.AccessDatabaseUpdater
 
         public override bool LogNewLine()
         {
-            _textbox.Text = _textbox.Text + "\n\n";
+            _textbox.Text = _textbox.Text + Environment.NewLine + Environment.NewLine;
             Application.DoEvents();
             return true;
         }

@@ -39,10 +39,16 @@ namespace Ixvivik.AccessDatabaseUpdater
             XmlSerializer xmlser = new XmlSerializer(ObjectType);
 
             //Read Config File
-            var res = xmlser.Deserialize(fileStream);
-
-            //Close File
-            fileStream.Close();
+            object res;
+            try
+            {
+                res = xmlser.Deserialize(fileStream);
+            }
+            finally
+            {
+                //Close File
+                fileStream.Close();
+            }
 
             return res;
         }
@@ -128,7 +134,7 @@ namespace Ixvivik.AccessDatabaseUpdater
                     iLogger.LogText("Executing Statement: " + updateStatement.Name);
 
                     //Check if its a select statement otherwise its a non query
-                    if (updateStatement.SQL.Contains("SELECT"))
+                    if (updateStatement.SQL.TrimStart().StartsWith("SELECT", StringComparison.OrdinalIgnoreCase))
                     {
                         odbcReader = databaseProvider.ExecuteReader(updateStatement.SQL);
 
@@ -172,9 +178,9 @@ namespace Ixvivik.AccessDatabaseUpdater
 
                 iLogger.LogText("Script Executed Successfully.");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                throw ex;
+                throw;
             }
             finally
             {

@@ -38,6 +38,7 @@ namespace Ixvivik.AccessDatabaseUpdater.DatabaseProviders
             System.Data.CommandType commandType = System.Data.CommandType.Text;
             OdbcParameter[] commandParameters = null;
 
+            Close();
             odbcCommand = null;
             try
             {
@@ -58,6 +59,7 @@ namespace Ixvivik.AccessDatabaseUpdater.DatabaseProviders
             System.Data.CommandType commandType = System.Data.CommandType.Text;
             OdbcParameter[] commandParameters = null;
 
+            Close();
             odbcCommand = null;
             try
             {
@@ -139,6 +141,7 @@ namespace Ixvivik.AccessDatabaseUpdater.DatabaseProviders
             if (_accessApplication != null)
             {
                 _accessApplication.CloseCurrentDatabase();
+                _accessApplication.Quit();
                 _accessApplication = null;
             }
             return true;
