@@ -1,11 +1,11 @@
 # Builds everything into bin/: the stand-in ODBC driver and its odbcinst.ini, the stand-in
-# library, the 001 interop library, the 002 program with its start script, and the tests.
+# library, the interop library, the updater with its start script, and the tests.
 ODBCDIR := $(dir $(firstword $(wildcard /usr/lib/*/odbc/libsqlite3odbc.so /usr/lib/odbc/libsqlite3odbc.so)))
 BIN := $(CURDIR)/bin
 
 all: $(BIN)/libaccessodbc.so $(BIN)/odbcinst.ini
 	dotnet build tests/Tests.csproj -nologo -v q
-	install -m 755 002_IxvivikAccessDatabaseUpdater/accessdbupdater $(BIN)/
+	install -m 755 Ixvivik.AccessDatabaseUpdater/accessdbupdater $(BIN)/
 
 $(BIN)/libaccessodbc.so: stubs/accessodbc.c
 	mkdir -p $(BIN)

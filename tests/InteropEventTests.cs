@@ -1,5 +1,5 @@
-// 001: the event providers, created from ComEventInterface as the runtime does, over a managed
-// connection point container that stands in for the COM object.
+// The interop part: the event providers, created from ComEventInterface as the runtime does,
+// over a managed connection point container that stands in for the COM object.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// 002: the updater run as a user runs it (the start script in bin/, on a SQLite .mdb made here),
+// The updater run as a user runs it (the start script in bin/, on a SQLite .mdb made here),
 // and the parameter replacement that the window's Execute goes through.
 using System;
 using System.Collections.Generic;
