@@ -19,7 +19,7 @@ namespace Ixvivik.AccessDatabaseUpdater
             for (i = 0; i < reader.FieldCount; i++)
                 _result.Append(reader.GetName(i).Replace(",", "").Replace("\r", "").Replace("\n", "") + ",");
 
-            _result.Append(Environment.NewLine.ToString());
+            _result.Append(Environment.NewLine);
 
             int row = 0;
 
@@ -42,7 +42,7 @@ namespace Ixvivik.AccessDatabaseUpdater
                     }
                 }
 
-                _result.Append(Environment.NewLine.ToString());
+                _result.Append(Environment.NewLine);
             }
 
             return _result.ToString();

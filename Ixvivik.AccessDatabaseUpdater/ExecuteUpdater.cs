@@ -70,7 +70,7 @@ namespace Ixvivik.AccessDatabaseUpdater
 
             foreach (SqlUpdateStatement statement in _sqlUpdateScript.SqlUpdateStatements)
             {
-                Regex variableRegex = new Regex(string.Format(@"{{(\w+)}}"), RegexOptions.IgnoreCase);
+                Regex variableRegex = new Regex(@"{(\w+)}", RegexOptions.IgnoreCase);
                 MatchCollection matches = variableRegex.Matches(statement.SQL);
 
                 if (matches.Count > 0)
@@ -92,7 +92,7 @@ namespace Ixvivik.AccessDatabaseUpdater
             for (int i = 0; i <= _sqlUpdateScript.SqlUpdateStatements.Length - 1; i++)
             {
 
-                Regex variableRegex = new Regex(string.Format(@"{{(\w+)}}"), RegexOptions.IgnoreCase);
+                Regex variableRegex = new Regex(@"{(\w+)}", RegexOptions.IgnoreCase);
                 MatchCollection matches = variableRegex.Matches(_sqlUpdateScript.SqlUpdateStatements[i].SQL);
 
                 if (matches.Count > 0)
@@ -177,10 +177,6 @@ namespace Ixvivik.AccessDatabaseUpdater
                 }
 
                 iLogger.LogText("Script Executed Successfully.");
-            }
-            catch (Exception)
-            {
-                throw;
             }
             finally
             {

@@ -29,28 +29,28 @@ internal sealed partial class _SectionInReportEvents_EventProvider
         // These 16 bytes form the event interface identifier in the layout that the Guid(byte[])
         // constructor takes; that constructor throws unless the array is exactly 16 bytes long.
         byte[] tmp_byteArray1 = new byte[16];
-        tmp_byteArray1[0] = (Byte)(97);
-        tmp_byteArray1[1] = (Byte)(67);
-        tmp_byteArray1[2] = (Byte)(158);
-        tmp_byteArray1[3] = (Byte)(188);
-        tmp_byteArray1[4] = (Byte)(55);
-        tmp_byteArray1[5] = (Byte)(240);
-        tmp_byteArray1[6] = (Byte)(205);
-        tmp_byteArray1[7] = (Byte)(17);
-        tmp_byteArray1[8] = (Byte)(135);
-        tmp_byteArray1[9] = (Byte)(1);
-        tmp_byteArray1[10] = (Byte)(0);
-        tmp_byteArray1[11] = (Byte)(170);
-        tmp_byteArray1[12] = (Byte)(0);
-        tmp_byteArray1[13] = (Byte)(63);
-        tmp_byteArray1[14] = (Byte)(15);
-        tmp_byteArray1[15] = (Byte)(7);
+        tmp_byteArray1[0] = 97;
+        tmp_byteArray1[1] = 67;
+        tmp_byteArray1[2] = 158;
+        tmp_byteArray1[3] = 188;
+        tmp_byteArray1[4] = 55;
+        tmp_byteArray1[5] = 240;
+        tmp_byteArray1[6] = 205;
+        tmp_byteArray1[7] = 17;
+        tmp_byteArray1[8] = 135;
+        tmp_byteArray1[9] = 1;
+        tmp_byteArray1[10] = 0;
+        tmp_byteArray1[11] = 170;
+        tmp_byteArray1[12] = 0;
+        tmp_byteArray1[13] = 63;
+        tmp_byteArray1[14] = 15;
+        tmp_byteArray1[15] = 7;
         tmp_guid = new System.Guid(tmp_byteArray1);
         // FindConnectionPoint asks the container for the connection point of that interface. A
         // failing result surfaces as an exception here, which leaves both fields untouched; the
         // calling add method's finally block then releases the lock.
         m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out ppCP);
-        this.m_ConnectionPoint = (ComTypes.IConnectionPoint)ppCP;
+        this.m_ConnectionPoint = ppCP;
         // A fresh list is made on every Init, so after a teardown has set the list to null, the
         // next add gets a new empty one.
         this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -719,27 +719,27 @@ internal sealed partial class DispSubFormEvents_EventProvider
         // The 16 bytes of the subform event interface identifier, in the layout that the
         // Guid(byte[]) constructor requires.
         byte[] tmp_byteArray1 = new byte[16];
-        tmp_byteArray1[0] = (Byte)(119);
-        tmp_byteArray1[1] = (Byte)(82);
-        tmp_byteArray1[2] = (Byte)(112);
-        tmp_byteArray1[3] = (Byte)(46);
-        tmp_byteArray1[4] = (Byte)(209);
-        tmp_byteArray1[5] = (Byte)(146);
-        tmp_byteArray1[6] = (Byte)(204);
-        tmp_byteArray1[7] = (Byte)(67);
-        tmp_byteArray1[8] = (Byte)(165);
-        tmp_byteArray1[9] = (Byte)(123);
-        tmp_byteArray1[10] = (Byte)(237);
-        tmp_byteArray1[11] = (Byte)(72);
-        tmp_byteArray1[12] = (Byte)(188);
-        tmp_byteArray1[13] = (Byte)(204);
-        tmp_byteArray1[14] = (Byte)(113);
-        tmp_byteArray1[15] = (Byte)(29);
+        tmp_byteArray1[0] = 119;
+        tmp_byteArray1[1] = 82;
+        tmp_byteArray1[2] = 112;
+        tmp_byteArray1[3] = 46;
+        tmp_byteArray1[4] = 209;
+        tmp_byteArray1[5] = 146;
+        tmp_byteArray1[6] = 204;
+        tmp_byteArray1[7] = 67;
+        tmp_byteArray1[8] = 165;
+        tmp_byteArray1[9] = 123;
+        tmp_byteArray1[10] = 237;
+        tmp_byteArray1[11] = 72;
+        tmp_byteArray1[12] = 188;
+        tmp_byteArray1[13] = 204;
+        tmp_byteArray1[14] = 113;
+        tmp_byteArray1[15] = 29;
         tmp_guid = new System.Guid(tmp_byteArray1);
         // If the container has no such connection point, the exception leaves the fields null, so
         // a later add tries again.
         m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out ppCP);
-        this.m_ConnectionPoint = (ComTypes.IConnectionPoint)ppCP;
+        this.m_ConnectionPoint = ppCP;
         this.m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
     /// <summary>

@@ -39,17 +39,9 @@ namespace Ixvivik.AccessDatabaseUpdater.DatabaseProviders
             OdbcParameter[] commandParameters = null;
 
             Close();
-            odbcCommand = null;
-            try
-            {
-                odbcCommand = getOdbcCommand(connectionString, commandTimeout, commandType, SQL, commandParameters);
-                odbcCommand.Connection.Open();
-                int result = odbcCommand.ExecuteNonQuery();
-                return result;
-            }
-            finally
-            {
-            }
+            odbcCommand = getOdbcCommand(connectionString, commandTimeout, commandType, SQL, commandParameters);
+            odbcCommand.Connection.Open();
+            return odbcCommand.ExecuteNonQuery();
         }
 
         public override OdbcDataReader ExecuteReader(string SQL)
@@ -60,17 +52,9 @@ namespace Ixvivik.AccessDatabaseUpdater.DatabaseProviders
             OdbcParameter[] commandParameters = null;
 
             Close();
-            odbcCommand = null;
-            try
-            {
-                odbcCommand = getOdbcCommand(connectionString, commandTimeout, commandType, SQL, commandParameters);
-                odbcCommand.Connection.Open();
-                OdbcDataReader odbcReader = odbcCommand.ExecuteReader();
-                return odbcReader;
-            }
-            finally
-            {
-            }
+            odbcCommand = getOdbcCommand(connectionString, commandTimeout, commandType, SQL, commandParameters);
+            odbcCommand.Connection.Open();
+            return odbcCommand.ExecuteReader();
         }
 
         public override Boolean Close()
@@ -82,7 +66,7 @@ namespace Ixvivik.AccessDatabaseUpdater.DatabaseProviders
 
         public static OdbcCommand getOdbcCommand(string connectionString, int commandTimeout, System.Data.CommandType commandType, string commandText, OdbcParameter[] commandParameters)
         {
-            return getOdbcCommand((OdbcTransaction)null, new OdbcConnection(connectionString), commandTimeout, commandType, commandText, commandParameters);
+            return getOdbcCommand(null, new OdbcConnection(connectionString), commandTimeout, commandType, commandText, commandParameters);
         }
 
         public static OdbcCommand getOdbcCommand(OdbcTransaction transaction, OdbcConnection connection, int commandTimeout, System.Data.CommandType commandType, string commandText, OdbcParameter[] commandParameters)
