@@ -27,14 +27,14 @@ namespace Ixvivik.AccessDatabaseUpdater
                 if (args.Length != 3)
                     throw new Exception("Incorrect number of arguments");
 
-                var Filename = args[1];
+                var databaseFilename = args[1];
                 var scriptFilename = args[2];
 
                 //Check that the files exist
-                FileInfo FileDir = new FileInfo(Filename);
+                FileInfo FileDatabase = new FileInfo(databaseFilename);
                 FileInfo FileScript = new FileInfo(scriptFilename);
 
-                if (FileDir.Exists == false)
+                if (FileDatabase.Exists == false)
                     throw new Exception("Database file not found");
 
                 if (FileScript.Exists == false)
@@ -42,7 +42,7 @@ namespace Ixvivik.AccessDatabaseUpdater
 
                 Updater.LoadSQLUpdateScript(scriptFilename, this.iLogger);
 
-                Updater.ExecuteSQLUpdateScript(iLogger, Filename);
+                Updater.ExecuteSQLUpdateScript(iLogger, databaseFilename);
             }
             catch (Exception ex)
             {

@@ -108,11 +108,11 @@ namespace Ixvivik.AccessDatabaseUpdater
             }
         }
 
-        public void AddParameterValues(string[] parameterValues)
+        public void AddParameterValues(string[] parameterIDs)
         {
-            foreach (string value in parameterValues)
+            foreach (string parameterID in parameterIDs)
             {
-                frmInputParameterDialog frmInputParameter = new frmInputParameterDialog(value, ref ParameterValues);
+                frmInputParameterDialog frmInputParameter = new frmInputParameterDialog(parameterID, ref ParameterValues);
                 frmInputParameter.ShowDialog();
             }
             ReplaceParameters();
@@ -170,8 +170,8 @@ namespace Ixvivik.AccessDatabaseUpdater
                     }
                     else
                     {
-                        int rowsEffected = databaseProvider.ExecuteNonQuery(updateStatement.SQL);
-                        iLogger.LogText("Rows Effected: " + rowsEffected);
+                        int rowsAffected = databaseProvider.ExecuteNonQuery(updateStatement.SQL);
+                        iLogger.LogText("Rows Effected: " + rowsAffected);
                         iLogger.LogText("**************************************************");
                     }
                 }

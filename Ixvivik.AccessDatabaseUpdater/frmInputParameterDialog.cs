@@ -8,7 +8,7 @@ namespace Ixvivik.AccessDatabaseUpdater
 {
     public class frmInputParameterDialog : Form
     {
-        private string _value = "";
+        private string _parameterID = "";
         Dictionary<string, string> _parameterValues = null;
 
         private System.Windows.Forms.Label lblValue;
@@ -16,22 +16,22 @@ namespace Ixvivik.AccessDatabaseUpdater
         private System.Windows.Forms.Button btnSubmit;
         private System.ComponentModel.IContainer components = null;
 
-        public frmInputParameterDialog(string value, ref Dictionary<string, string> ParameterValues)
+        public frmInputParameterDialog(string parameterID, ref Dictionary<string, string> ParameterValues)
         {
-            _value = value;
+            _parameterID = parameterID;
             _parameterValues = ParameterValues;
 
             InitializeComponent();
 
             //SetText
-            lblValue.Text = _value + ":";
+            lblValue.Text = _parameterID + ":";
         }
 
         private void btnSubmit_Click(object sender, EventArgs e)
         {
             if (txtParamValue.Text != string.Empty)
             {
-                _parameterValues[_value] = txtParamValue.Text;
+                _parameterValues[_parameterID] = txtParamValue.Text;
             }
             this.Close();
         }
